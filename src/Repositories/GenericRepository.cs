@@ -90,10 +90,8 @@ namespace FF.Repositories
         public void DeleteCollection(T entity, string collectionName, ICollection<object> collectionToRemove)
         {
             var context = ((IObjectContextAdapter)_context).ObjectContext;
-            // Loops until the collection is empty, so it ends only if deleting an item also
-            // removes it from this collection.
-            while(collectionToRemove.Any())
-                context.DeleteObject(collectionToRemove.First());
+            foreach (var item in collectionToRemove.ToList())
+                context.DeleteObject(item);
         }
 
         public void Attach(T entity)
