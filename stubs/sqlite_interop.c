@@ -102,13 +102,3 @@ const char *interop_sourceid(void)
 {
     return sqlite3_sourceid();
 }
-
-int interop_compileoption_used(const char *name)
-{
-    return sqlite3_compileoption_used(name);
-}
-
-const char *interop_compileoption_get(int n)
-{
-    return sqlite3_compileoption_get(n);
-}
