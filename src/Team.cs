@@ -62,8 +62,8 @@ namespace FF
         }
 
         /// <summary>
-        /// Matchups and Matchups1 are two separate sets of matchups that point at this team through
-        /// different links; the shown code does not say which is which.
+        /// Matchups and Matchups1 are two separate sets of matchups: Matchups holds those where this
+        /// team is Team1, Matchups1 those where it is Team2.
         /// </summary>
         public virtual ICollection<Matchup> Matchups
         {
